@@ -8,10 +8,11 @@ namespace powerGateServer.SDK.Helpers
     {
         public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
         {
+            // Each enumeration fills a fresh set, so only the first element per key survives.
             var seenKeys = new HashSet<TKey>();
-            // The set is filled during enumeration, so only the first element per key survives,
-            // and each new enumeration starts a fresh set only if DistinctBy is called again.
-            return source.Where(element => seenKeys.Add(keySelector(element)));
+            foreach (var element in source)
+                if (seenKeys.Add(keySelector(element)))
+                    yield return element;
         }
     }
 }

@@ -12,11 +12,12 @@ namespace powerGateServer.SDK.Streams
 
         public override byte[] ReadAll()
         {
-            var buffer = new byte[Source.Length];
-            // Reads once from the current position and ignores the count returned, so a nonzero
-            // position or a short read leaves trailing zeros in the buffer.
-            Source.Read(buffer, 0, Convert.ToInt32(Source.Length));
-            return buffer;
+            // Reads from the current position until the source ends, however many reads it takes.
+            using (var buffer = new MemoryStream())
+            {
+                Source.CopyTo(buffer);
+                return buffer.ToArray();
+            }
         }
     }
 }
