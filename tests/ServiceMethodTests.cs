@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Text;
+using Host;
 using powerGateServer.SDK;
 using powerGateServer.SDK.Streams;
 using Xunit;
@@ -17,6 +19,7 @@ namespace Tests
             method.Create(new Material {Number = "1", Title = "Bolt"});
             method.Update(new Material {Number = "1", Title = "Nut"});
             Assert.Equal("Nut", Assert.Single(materials.Items).Title);
+            Assert.Same(materials.Items[0], method.Query(new QueryExpression<Material>(q => q)).Cast<Material>().Single());
             method.Delete(materials.Items[0]);
 
             Assert.Empty(materials.Items);
@@ -31,6 +34,7 @@ namespace Tests
             Assert.Throws<InvalidCastException>(() => method.Create(new Part()));
             Assert.Throws<InvalidCastException>(() => method.Update(new Document()));
             Assert.Throws<InvalidCastException>(() => method.Delete("1"));
+            Assert.Throws<InvalidCastException>(() => method.Query(new QueryExpression<Part>(q => q)));
         }
 
         [Fact]
