@@ -6,17 +6,17 @@ namespace powerGateServer.SDK.Helpers
 {
     public static class TypeExtensions
     {
-        public static TSource GetAttribute<TSource> (this Type type)
+        public static TAttribute GetAttribute<TAttribute> (this Type type)
         {
-            // Returns null when the attribute is absent, since TSource is a reference attribute
+            // Returns null when the attribute is absent, since TAttribute is a reference attribute
             // type here.
-            return type.GetAttributes<TSource>().FirstOrDefault();
+            return type.GetAttributes<TAttribute>().FirstOrDefault();
         }
 
-        public static IEnumerable<TSource> GetAttributes<TSource> (this Type type)
+        public static IEnumerable<TAttribute> GetAttributes<TAttribute> (this Type type)
         {
             // Passing true also includes attributes inherited from base classes.
-            return type.GetCustomAttributes(typeof (TSource), true).Cast<TSource>();
+            return type.GetCustomAttributes(typeof (TAttribute), true).Cast<TAttribute>();
         }
     }
 }
